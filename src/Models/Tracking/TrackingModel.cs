@@ -1,0 +1,9 @@
+namespace SchoolBuddy.Models.Tracking
+{
+	public class TrackingModel
+	{
+		public class DeviceIdAndVehicle
+		{
+		}
+	}
+}
