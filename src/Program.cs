@@ -6,7 +6,7 @@ var builder = WebApplication.CreateBuilder(args);
 builder.Services.AddControllersWithViews();
 builder.Services.AddDistributedMemoryCache();
 builder.Services.AddSession();
-builder.Services.AddHttpClient<Iapitemplate, ApiTemplate>(c => c.BaseAddress = new Uri(builder.Configuration["ApiUrl"]!));
+builder.Services.AddHttpClient<IApiTemplate, ApiTemplate>(c => c.BaseAddress = new Uri(builder.Configuration["ApiUrl"]!));
 builder.Services.AddTransient<ILoginRepository, LoginRepository>();
 builder.Services.AddTransient<IReportRepository, ReportRepository>();
 

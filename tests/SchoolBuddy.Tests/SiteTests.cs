@@ -25,7 +25,7 @@ namespace SchoolBuddy.Tests
 		public SiteTests(WebApplicationFactory<Program> factory)
 		{
 			_client = factory.WithWebHostBuilder(b => b.ConfigureServices(s =>
-				s.AddHttpClient<Iapitemplate, ApiTemplate>().ConfigurePrimaryHttpMessageHandler(() => new Server()))).CreateClient();
+				s.AddHttpClient<IApiTemplate, ApiTemplate>().ConfigurePrimaryHttpMessageHandler(() => new Server()))).CreateClient();
 		}
 
 		private Task<string> SignIn(string pass) =>

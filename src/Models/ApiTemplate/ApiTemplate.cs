@@ -2,7 +2,7 @@ using System.Text;
 
 namespace SchoolBuddy.Models.ApiTemplate
 {
-	public class ApiTemplate : Iapitemplate
+	public class ApiTemplate : IApiTemplate
 	{
 		private readonly HttpClient _client;
 

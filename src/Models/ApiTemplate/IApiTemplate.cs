@@ -1,6 +1,6 @@
 namespace SchoolBuddy.Models.ApiTemplate
 {
-	public interface  Iapitemplate
+	public interface IApiTemplate
 	{
 		/// <summary>
 		/// Both obj and the result are plain strings, so callers serialize and parse them.

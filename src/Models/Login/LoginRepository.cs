@@ -5,9 +5,9 @@ namespace SchoolBuddy.Models.Login
 {
 	public class LoginRepository : ILoginRepository
 	{
-		private readonly Iapitemplate _api;
+		private readonly IApiTemplate _api;
 
-		public LoginRepository(Iapitemplate api)
+		public LoginRepository(IApiTemplate api)
 		{
 			_api = api;
 		}

@@ -5,9 +5,9 @@ namespace SchoolBuddy.Models.Report
 {
 	public class ReportRepository : IReportRepository
 	{
-		private readonly Iapitemplate _api;
+		private readonly IApiTemplate _api;
 
-		public ReportRepository(Iapitemplate api)
+		public ReportRepository(IApiTemplate api)
 		{
 			_api = api;
 		}
