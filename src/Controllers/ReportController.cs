@@ -37,13 +37,13 @@ namespace SchoolBuddy.Controllers
         {
             // Both session values are null when nobody has signed in or after sign-out, and null
             // is passed straight to the repository.
-            var schoolman_id = HttpContext.Session.GetString("uid");
-            var Company = HttpContext.Session.GetString("database");
+            var uid = HttpContext.Session.GetString("uid");
+            var database = HttpContext.Session.GetString("database");
 
 
             // Json() serializes the returned string again, so the client gets a JSON string
             // literal that it has to parse.
-            string obj = await _report.GetNotification(schoolman_id, fdate, Company);
+            string obj = await _report.GetNotification(uid, fdate, database);
             return Json(obj);
         }
         public async Task<string> GetAllStudents(string uid)
