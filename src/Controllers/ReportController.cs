@@ -43,40 +43,35 @@ namespace SchoolBuddy.Controllers
 
             // Json() serializes the returned string again, so the client gets a JSON string
             // literal that it has to parse.
-            string obj = await _report.GetNotification(uid, fdate, database);
-            return Json(obj);
+            return Json(await _report.GetNotification(uid, fdate, database));
         }
         public async Task<string> GetAllStudents(string uid)
         {
             // Any uid sent by the client is overwritten, so reports always use the signed-in user.
             uid = HttpContext.Session.GetString("uid");
             {
-                string obj = await _report.GetAllStudents(uid);
-                return obj;
+                return await _report.GetAllStudents(uid);
             }
         }
         public async Task<string> GetAllRoutes(string uid)
         {
             uid = HttpContext.Session.GetString("uid");
             {
-                string obj = await _report.GetAllRoutes(uid);
-                return obj;
+                return await _report.GetAllRoutes(uid);
             }
         }
         public async Task<string> GetNoGps()
         {
             var uid = HttpContext.Session.GetString("uid");
             {
-                string obj = await _report.GetNoGps(uid);
-                return obj;
+                return await _report.GetNoGps(uid);
             }
         }
         public async Task<string> GetLoginReport(string fdate)
         {
             var uid = HttpContext.Session.GetString("uid");
             {
-                string obj = await _report.GetLoginReport(uid,fdate);
-                return obj;
+                return await _report.GetLoginReport(uid,fdate);
             }
         }
 
@@ -84,8 +79,7 @@ namespace SchoolBuddy.Controllers
         {
             var uid = HttpContext.Session.GetString("uid");
             {
-                string obj = await _report.GetRFIDReport(uid, fdate);
-                return obj;
+                return await _report.GetRFIDReport(uid, fdate);
             }
         }
 
@@ -100,8 +94,7 @@ namespace SchoolBuddy.Controllers
             var from = model.from;
             var to = model.to;
             {
-                string obj = await _report.GetStudentNotificationReport(uid, from, to, result);
-                return obj;
+                return await _report.GetStudentNotificationReport(uid, from, to, result);
             }
         }
 
@@ -114,8 +107,7 @@ namespace SchoolBuddy.Controllers
             var result = selectedValues.Aggregate((a, b) => a + "," + b);
             var from = model.from;
             {
-                string obj = await _report.GetAlertNotificationReport(uid, from,result);
-                return obj;
+                return await _report.GetAlertNotificationReport(uid, from,result);
             }
         }
     
